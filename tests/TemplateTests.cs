@@ -1,0 +1,83 @@
+using System.ComponentModel;
+using System.Linq;
+using AsNum.XFControls;
+using AsNum.XFControls.Stubs;
+using AsNum.XFControls.Templates;
+using Xamarin.Forms;
+using Xunit;
+
+public class TemplateTests
+{
+    public TemplateTests() => Device.PlatformServices = new PlatformServices();
+
+    static ContentView Apply(ControlTemplate template, object model = null) =>
+        new ContentView { BindingContext = model, ControlTemplate = template, Content = new Label { Text = "Yes" } };
+
+    static Border BorderOf(Element view) => view.Descendants().OfType<Border>().Single();
+
+    static ContentPresenter PresenterOf(Element view) => view.Descendants().OfType<ContentPresenter>().Single();
+
+    [Fact]
+    public void UnselectedRadioButtonFramesTheContentInAPaleBorder()
+    {
+        var view = Apply(new DefaultRadioButtonUnSelectedControlTemplate());
+        var border = BorderOf(view);
+        Assert.Equal(Color.White, border.BackgroundColor);
+        Assert.Equal(Color.FromHex("#efefef"), border.Stroke);
+        Assert.Equal(new CornerRadius(10), border.CornerRadius);
+        Assert.Equal(80, border.WidthRequest);
+        Assert.Equal(0.5, border.StrokeThickness);
+        Assert.Same(view.Content, PresenterOf(view).Content);
+        Assert.Equal(new Thickness(5), PresenterOf(view).Padding);
+    }
+
+    [Fact]
+    public void TabBarPutsTheBorderBehindTheContent()
+    {
+        var view = Apply(new TabViewTabBarControlTemplate());
+        var grid = view.Descendants().OfType<Grid>().Single();
+        var border = Assert.IsType<Border>(grid.Children[0]);
+        Assert.Equal(Color.FromHex("#cccccc"), border.Stroke);
+        Assert.Equal(0.5, border.StrokeThickness);
+        Assert.Same(view.Content, Assert.IsType<ContentPresenter>(grid.Children[1]).Content);
+    }
+
+    class Tab : INotifyPropertyChanged
+    {
+        bool isSelected;
+        public event PropertyChangedEventHandler PropertyChanged;
+        public string TabPosition { get; set; }
+        public bool IsSelected
+        {
+            get => isSelected;
+            set { isSelected = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsSelected))); }
+        }
+    }
+
+    [Theory]
+    [InlineData(false, "Top", "Transparent", 0.2)]
+    [InlineData(true, "Top", "White", 0)]
+    [InlineData(true, "Left", "White", 0)]
+    [InlineData(true, "Right", "White", 0)]
+    [InlineData(true, "Bottom", "White", 0)]
+    [InlineData(true, null, "White", 0.2)]
+    public void TabHeaderFollowsSelectionAndPosition(bool selected, string position, string background, double thickness)
+    {
+        var border = BorderOf(Apply(new TabViewTabControlTemplate(), new Tab { IsSelected = selected, TabPosition = position }));
+        Assert.Equal(new ColorTypeConverter().ConvertFromInvariantString(background), border.BackgroundColor);
+        Assert.Equal(thickness, border.StrokeThickness);
+    }
+
+    [Fact]
+    public void TabHeaderFollowsALaterChangeOfSelection()
+    {
+        var tab = new Tab { TabPosition = "Top" };
+        var border = BorderOf(Apply(new TabViewTabControlTemplate(), tab));
+        tab.IsSelected = true;
+        Assert.Equal(Color.White, border.BackgroundColor);
+        Assert.Equal(0, border.StrokeThickness);
+        tab.IsSelected = false;
+        Assert.Equal(Color.Transparent, border.BackgroundColor);
+        Assert.Equal(0.2, border.StrokeThickness);
+    }
+}
