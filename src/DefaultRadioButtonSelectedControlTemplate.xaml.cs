@@ -6,7 +6,7 @@ namespace AsNum.XFControls.Templates
     {
         public DefaultRadioButtonSelectedControlTemplate()
         {
-            // Loads the paired XAML, which builds the red-bordered box and red label text.
+            // Loads the paired XAML, which builds the red-bordered box.
             InitializeComponent();
         }
     }

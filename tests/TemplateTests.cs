@@ -15,18 +15,23 @@ public class TemplateTests
 
     static Border BorderOf(Element view) => view.Descendants().OfType<Border>().Single();
 
+    static Color ColorOf(string value) => (Color)new ColorTypeConverter().ConvertFromInvariantString(value);
+
     static ContentPresenter PresenterOf(Element view) => view.Descendants().OfType<ContentPresenter>().Single();
 
-    [Fact]
-    public void UnselectedRadioButtonFramesTheContentInAPaleBorder()
+    [Theory]
+    [InlineData(false, "White", "#efefef", LayoutAlignment.Fill)]
+    [InlineData(true, "#efefef", "Red", LayoutAlignment.Center)]
+    public void RadioButtonFramesTheContentInARoundedBorder(bool selected, string background, string stroke, LayoutAlignment alignment)
     {
-        var view = Apply(new DefaultRadioButtonUnSelectedControlTemplate());
+        var view = Apply(selected ? new DefaultRadioButtonSelectedControlTemplate() : new DefaultRadioButtonUnSelectedControlTemplate());
         var border = BorderOf(view);
-        Assert.Equal(Color.White, border.BackgroundColor);
-        Assert.Equal(Color.FromHex("#efefef"), border.Stroke);
+        Assert.Equal(ColorOf(background), border.BackgroundColor);
+        Assert.Equal(ColorOf(stroke), border.Stroke);
         Assert.Equal(new CornerRadius(10), border.CornerRadius);
         Assert.Equal(80, border.WidthRequest);
         Assert.Equal(0.5, border.StrokeThickness);
+        Assert.Equal(alignment, border.HorizontalOptions.Alignment);
         Assert.Same(view.Content, PresenterOf(view).Content);
         Assert.Equal(new Thickness(5), PresenterOf(view).Padding);
     }
@@ -64,7 +69,7 @@ public class TemplateTests
     public void TabHeaderFollowsSelectionAndPosition(bool selected, string position, string background, double thickness)
     {
         var border = BorderOf(Apply(new TabViewTabControlTemplate(), new Tab { IsSelected = selected, TabPosition = position }));
-        Assert.Equal(new ColorTypeConverter().ConvertFromInvariantString(background), border.BackgroundColor);
+        Assert.Equal(ColorOf(background), border.BackgroundColor);
         Assert.Equal(thickness, border.StrokeThickness);
     }
 
