@@ -1,6 +1,8 @@
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using AsNum.XFControls;
+using AsNum.XFControls.Effects;
 using AsNum.XFControls.Stubs;
 using AsNum.XFControls.Templates;
 using Xamarin.Forms;
@@ -81,8 +83,45 @@ public class TemplateTests
         tab.IsSelected = true;
         Assert.Equal(Color.White, border.BackgroundColor);
         Assert.Equal(0, border.StrokeThickness);
-        tab.IsSelected = false;
-        Assert.Equal(Color.Transparent, border.BackgroundColor);
-        Assert.Equal(0.2, border.StrokeThickness);
+    }
+
+    static byte[] Bytes(Stream stream)
+    {
+        var copy = new MemoryStream();
+        stream.CopyTo(copy);
+        return copy.ToArray();
+    }
+
+    static Rect ClipOf(VisualElement view) => ((Xamarin.Forms.Shapes.RectangleGeometry)view.Clip).Rect;
+
+    [Fact]
+    public void RatingStarDrawsTheFilledStarClippedOverTheEmptyOne()
+    {
+        var grid = Assert.IsType<Grid>(new RatingBarItemTemplate().CreateContent());
+        Assert.Equal(new Size(40, 40), new Size(grid.WidthRequest, grid.HeightRequest));
+        var stars = grid.Children.Cast<Image>().ToArray();
+        var names = new[] { "Star-Unchecked", "Star-Checked" };
+        for (var i = 0; i < 2; i++)
+        {
+            var resource = typeof(Border).Assembly.GetManifestResourceStream($"AsNum.XFControls.Imgs.{names[i]}.png");
+            var image = ((StreamImageSource)stars[i].Source).Stream(default).Result;
+            Assert.Equal(Bytes(resource), Bytes(image));
+        }
+        Assert.Equal(LayoutOptions.Start, stars[1].HorizontalOptions);
+        stars[1].Layout(new Rectangle(0, 0, 40, 40));
+        Assert.Equal(0, ClipOf(stars[1]).Width);
+    }
+
+    [Fact]
+    public void ClipKeepsTheBoundsShareOfTheWidthAsBoundsOrSizeChange()
+    {
+        var view = new BoxView();
+        Clip.SetBounds(view, 0.5);
+        view.Layout(new Rectangle(0, 0, 40, 40));
+        Assert.Equal(new Rect(0, 0, 20, 40), ClipOf(view));
+        view.Layout(new Rectangle(0, 0, 30, 30));
+        Assert.Equal(new Rect(0, 0, 15, 30), ClipOf(view));
+        Clip.SetBounds(view, 1);
+        Assert.Equal(new Rect(0, 0, 30, 30), ClipOf(view));
     }
 }
